@@ -688,6 +688,7 @@ namespace JinxBot.Gui.Tools.RtfStyleGenerator
                     "Default Category",
                     string.Format("item-style-{0}-category", sSafeName.ToLower()));
                 EventTypeRowItem item = new EventTypeRowItem(row);
+                item.Changed += new EventHandler(item_Changed);
                 // The outgoing item's edits are committed before the new item becomes current, the
                 // same as when the selection changes.
                 if (m_curItem != null)
