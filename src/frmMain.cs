@@ -319,6 +319,7 @@ namespace JinxBot.Gui.Tools.RtfStyleGenerator
             // 
             this.miSaveCode.Index = 4;
             this.miSaveCode.Text = "&Save C# Code File...";
+            this.miSaveCode.Click += new System.EventHandler(this.miSaveCode_Click);
             // 
             // menuItem7
             // 
@@ -738,6 +739,22 @@ namespace JinxBot.Gui.Tools.RtfStyleGenerator
             if (sfdXml.ShowDialog() == DialogResult.OK)
             {
                 m_ds.WriteXml(sfdXml.FileName);
+            }
+        }
+
+        private void miSaveCode_Click(object sender, EventArgs e)
+        {
+            if (m_ds == null)
+            {
+                MessageBox.Show("You do not have an active list.  Open an XML file and the assembly to generate a file.", "Error Saving", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            if (sfdCsharp.ShowDialog() == DialogResult.OK)
+            {
+                // The code is generated again so that grid edits made since the entry was chosen
+                // are in it.
+                GenerateCSCode();
+                File.WriteAllText(sfdCsharp.FileName, tbCs.Text);
             }
         }
 

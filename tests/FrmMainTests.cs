@@ -277,6 +277,30 @@ namespace RtfStyleGenerator.Tests
 		}
 
 		[Fact]
+		public void SaveCode_WritesTheCodeOfTheCurrentList_AndWithNoListShowsErrorSaving()
+		{
+			Dialogs refused = Click("miSaveCode", "OK");
+			Assert.Equal(new[] { "Error Saving" }, refused.Captions);
+
+			string path = TempFile("RtfStyle.cs");
+			AddStyle("First");
+			AddStyle("Second");
+			EditInGrid("Color", Color.FromArgb(1, 2, 3));
+			Click("miSaveCode", path);
+
+			string code = File.ReadAllText(path);
+			Assert.Equal(Get<TextBox>("tbCs").Text, code);
+			foreach (string name in new[] { "First", "Second" })
+			{
+				string field = name.ToLower();
+				Assert.Contains("private\tItemStyle\t\t" + field + "\t", code);
+				Assert.Contains("\t\t\t\t\t\tthis." + field, code);
+				Assert.Contains("\t\t\t" + name + "," + Environment.NewLine, code);
+			}
+			Assert.Contains("Color.FromArgb(1, 2, 3)", code);
+		}
+
+		[Fact]
 		public void XmlTab_HasThreeEscapedEntriesPerRow()
 		{
 			AddStyle("First");
