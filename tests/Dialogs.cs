@@ -7,9 +7,9 @@ namespace RtfStyleGenerator.Tests
 {
 	/// <summary>
 	/// This answers, in order, the modal dialogs that a handler opens, as a user would: an answer
-	/// is a button's text without its '&amp;', or a full path typed into a file dialog's "File name:" box before its
-	/// Open or Save button is clicked. A dialog beyond the answers is closed. Captions keeps the
-	/// title of every dialog seen.
+	/// is a button's text without its '&amp;', or a full path typed into a file dialog's
+	/// "File name:" box before its Open or Save button is clicked. A dialog beyond the answers is
+	/// closed. Captions keeps the title of every dialog seen.
 	/// </summary>
 	class Dialogs : IDisposable
 	{
