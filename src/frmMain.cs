@@ -151,7 +151,10 @@ namespace JinxBot.Gui.Tools.RtfStyleGenerator
                         break;
                     case "Name":
                         value = e.Value as string;
-                        Row.Name = value;
+                        // An empty name is ignored, because the generated field name starts with
+                        // its first character.
+                        if (!string.IsNullOrEmpty(value))
+                            Row.Name = value;
                         break;
                     case "Category":
                         value = e.Value as string;
@@ -678,6 +681,9 @@ namespace JinxBot.Gui.Tools.RtfStyleGenerator
                 // gives "MyStyle" and "item-style-mystyle-name". The display name keeps its
                 // spaces.
                 string sSafeName = cbEventType.Text.Replace(" ", string.Empty);
+                // An empty name, or one already in the list, is ignored as well.
+                if (sSafeName.Length == 0 || m_ds.EventType.FindByEnumerationName(sSafeName) != null)
+                    return;
                 ItemStyleList.EventTypeRow row = m_ds.EventType.AddEventTypeRow(sSafeName,
                     false,
                     cbEventType.Text, "Tahoma", 8,

@@ -216,7 +216,7 @@ namespace RtfStyleGenerator.Tests
 		}
 
 		[Fact]
-		public void AddCustomStyle_ListsAndChoosesTheTypedName_AndIgnoresNamesWithDots()
+		public void AddCustomStyle_ListsAndChoosesTheTypedName_AndIgnoresNamesWithDots_EmptyOrAlreadyListed()
 		{
 			AddStyle("My Style");
 
@@ -226,6 +226,8 @@ namespace RtfStyleGenerator.Tests
 				new object[] { row.Name, row.ExistsInEnumeration, row.NameLanguagePackID, row.DescriptionLanguagePackID, row.CategoryLanguagePackID });
 
 			AddStyle("My.Style");
+			AddStyle(" ");
+			AddStyle("mystyle");
 			Assert.Equal(new[] { "My Style (Custom Style)" }, Entries);
 			Assert.Equal(1, List.EventType.Count);
 		}
@@ -257,6 +259,10 @@ namespace RtfStyleGenerator.Tests
 				new object[] { row.ColorRed, row.FontSize, row.FontBold, row.FontItalics, row.FontUnderlined, row.CategoryLanguagePackID });
 			Assert.Equal(Color.Red.ToArgb(), sample.ForeColor.ToArgb());
 			Assert.Equal(new object[] { 12f, FontStyle.Bold | FontStyle.Underline }, new object[] { sample.Font.SizeInPoints, sample.Font.Style });
+
+			EditInGrid("Name", string.Empty);
+			Combo.SelectedIndex = 1;
+			Assert.Equal("First", row.Name);
 		}
 
 		[Fact]
