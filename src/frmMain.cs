@@ -718,6 +718,8 @@ namespace JinxBot.Gui.Tools.RtfStyleGenerator
                 m_curItem.Row.Table.AcceptChanges();
             }
             m_curItem = cbEventType.SelectedItem as EventTypeRowItem;
+            if (m_curItem == null)
+                return;
             pgMain.SelectedObject = m_curItem.PropertyBag;
             
             EventTypeRowItem item = m_curItem;
@@ -800,6 +802,7 @@ namespace JinxBot.Gui.Tools.RtfStyleGenerator
             Stream s = ass.GetManifestResourceStream("JinxBot.Gui.Tools.RtfStyleGenerator.RtfStyleCodeBase_cs.txt");
             StreamReader r = new StreamReader(s);
             string code = r.ReadToEnd();
+            r.Close();
             StringBuilder builder = new StringBuilder();
             foreach (ItemStyleList.EventTypeRow row in m_ds.EventType)
             {
@@ -822,7 +825,7 @@ namespace JinxBot.Gui.Tools.RtfStyleGenerator
                 builder.Append("#else");
                 builder.Append(Environment.NewLine);
                 builder.Append("\t\t\t\t\t\"");
-                builder.Append(row.Name);
+                builder.Append(row.Name.Replace("\\", "\\\\").Replace("\"", "\\\""));
                 builder.Append("\",");
                 builder.Append(Environment.NewLine);
                 builder.Append("#endif");
@@ -857,7 +860,7 @@ namespace JinxBot.Gui.Tools.RtfStyleGenerator
                 builder.Append("#else");
                 builder.Append(Environment.NewLine);
                 builder.Append("\t\t\t\t\t\"");
-                builder.Append(row.Category);
+                builder.Append(row.Category.Replace("\\", "\\\\").Replace("\"", "\\\""));
                 builder.Append("\",");
                 builder.Append(Environment.NewLine);
                 builder.Append("#endif");
@@ -871,7 +874,7 @@ namespace JinxBot.Gui.Tools.RtfStyleGenerator
                 builder.Append("#else");
                 builder.Append(Environment.NewLine);
                 builder.Append("\t\t\t\t\t\"");
-                builder.Append(row.Description);
+                builder.Append(row.Description.Replace("\\", "\\\\").Replace("\"", "\\\""));
                 builder.Append("\"");
                 builder.Append(Environment.NewLine);
                 builder.Append("#endif");
