@@ -116,7 +116,7 @@ namespace JinxBot.Gui.Tools.RtfStyleGenerator
                 switch (e.Property.Name)
                 {
                     case "Font":
-                        
+                        {
                             Font fnt = e.Value as Font;
                             Row.FontName = fnt.FontFamily.Name;
                             Row.FontBold = fnt.Bold;
@@ -125,17 +125,17 @@ namespace JinxBot.Gui.Tools.RtfStyleGenerator
                             // as 8.
                             Row.FontSize = (int)fnt.SizeInPoints;
                             Row.FontUnderlined = fnt.Underline;
-                        
+                        }
                         break;
                     case "Color":
-                        
+                        {
                             // Only red, green and blue are stored, so any alpha in the chosen
                             // colour is discarded.
                             Color c = (Color)e.Value;
                             Row.ColorRed = c.R;
                             Row.ColorGreen = c.G;
                             Row.ColorBlue = c.B;
-                        
+                        }
                         break;
                     case "Name ID":
                         value = e.Value as string;
