@@ -138,16 +138,13 @@ namespace JinxBot.Gui.Tools.RtfStyleGenerator
                         }
                         break;
                     case "Name ID":
-                        value = e.Value as string;
-                        Row.NameLanguagePackID = value;
+                        Row.NameLanguagePackID = e.Value as string;
                         break;
                     case "Description ID":
-                        value = e.Value as string;
-                        Row.DescriptionLanguagePackID = value;
+                        Row.DescriptionLanguagePackID = e.Value as string;
                         break;
                     case "Category ID":
-                        value = e.Value as string;
-                        Row.CategoryLanguagePackID = value;
+                        Row.CategoryLanguagePackID = e.Value as string;
                         break;
                     case "Name":
                         value = e.Value as string;
@@ -157,12 +154,10 @@ namespace JinxBot.Gui.Tools.RtfStyleGenerator
                             Row.Name = value;
                         break;
                     case "Category":
-                        value = e.Value as string;
-                        Row.Category = value;
+                        Row.Category = e.Value as string;
                         break;
                     case "Description":
-                        value = e.Value as string;
-                        Row.Description = value;
+                        Row.Description = e.Value as string;
                         break;
                 }
                 // Each edit is committed immediately, so the row never holds pending changes
